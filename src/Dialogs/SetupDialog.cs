@@ -1217,6 +1217,7 @@ namespace CB_Database.Dialogs
             if (!chkImageFile.Checked) radUploadImage.SelectedIndex = 0;
             panelImage.Enabled = panelImageFile.Enabled = chkImageFile.Checked;
             RefreshUploadAvailable();
+            RefreshUpload();
         }
 
 		private void btnSettings_Click(object sender, EventArgs e)
