@@ -267,6 +267,39 @@ namespace CB_Database.Tests
 		}
 
 		[Fact]
+		public void UploadImageIsOfferedWithSqlAndALookupAndNeedsAnImageField()
+		{
+			DatabaseExporter exporter = new DatabaseExporter();
+			bool odbcUpload = true, sqlUpload = false;
+			string refusal = null;
+			Assert.True(Ui.Setup(exporter, dialog =>
+			{
+				RadioGroup upload = Ui.Find<RadioGroup>(dialog, "radUploadImage");
+				Prepare(dialog);
+				Ui.Find<CheckEdit>(dialog, "chkImageFile").Checked = true;
+				Combo(dialog, "lstExportFolder").Text = "/tmp/export";
+				Select(dialog, "lstRecordName", "id");
+				odbcUpload = upload.Properties.Items[1].Enabled;
+				Ui.Find<RadioGroup>(dialog, "radDBType").SelectedIndex = 1;
+				Ui.Find<TextEdit>(dialog, "txtSQLConnectString").Text = SqlConnectString;
+				Ui.Click(dialog, "btnConnect");
+				Select(dialog, "lstTable", "documents");
+				Select(dialog, "lstRecordName", "id");
+				Select(dialog, "lstRecordValue", "Invoice Number");
+				sqlUpload = upload.Properties.Items[1].Enabled;
+				upload.SelectedIndex = 1;
+				refusal = Ok(dialog);
+				Select(dialog, "lstImage", "image");
+				Assert.Null(Ok(dialog));
+			}));
+			Assert.False(odbcUpload);
+			Assert.True(sqlUpload);
+			Assert.Equal("Please select the field to hold the image data.", refusal);
+			Assert.True(exporter.Settings.BaseSettings.UploadImage);
+			Assert.Equal("image", exporter.Settings.BaseSettings.ImageField);
+		}
+
+		[Fact]
 		public void AccessLinkChoiceIsSaved()
 		{
 			DatabaseExporter exporter = new DatabaseExporter();
