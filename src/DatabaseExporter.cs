@@ -33,6 +33,8 @@ namespace CB_Database_3._3
 					converter.DeserializeSettings(memoryStream);
 				}
 			}
+			// Settings with no known file type take the first document converter
+			if (null == converter) m_Settings.BaseSettings.FileType = exporters.First(exporter => exporter is IDocumentOutputConverter).Id;
 
 			using (SetupDialog dlg = new SetupDialog(m_Settings.BaseSettings, LogDirectory, m_Settings.BaseSettings.Log, exporters, job, releaseData, licenseData))
 			{

@@ -33,12 +33,11 @@ namespace CB_Database.Tests
 			Ui.Click(dialog, "btnConnect");
 		}
 
-		// Connected to the sample table with a file type chosen: what OK needs
+		// Connected to the sample table: what OK needs with new settings
 		private static void Prepare(Form dialog)
 		{
 			ConnectOdbc(dialog);
 			Select(dialog, "lstTable", "documents");
-			Select(dialog, "lstFileType", "PDF");
 		}
 
 		private static string Ok(Form dialog)
@@ -232,15 +231,16 @@ namespace CB_Database.Tests
 		[Fact]
 		public void ImageFileNameIsBuiltAndChecked()
 		{
-			string sample = null, lower = null, invalidSample = null;
+			string opened = null, sample = null, lower = null, invalidSample = null;
 			Color invalidColor = Color.Empty;
-			bool pdfSetup = false, tiffSetup = true;
+			bool tiffSetup = true;
 			string[] refusals = new string[2];
 			Ui.Setup(new DatabaseExporter(), dialog =>
 			{
+				opened = Ui.Find<LabelControl>(dialog, "txtSampleDocumentName").Text;
 				Prepare(dialog);
 				Ui.Find<CheckEdit>(dialog, "chkImageFile").Checked = true;
-				pdfSetup = Ui.Find<SimpleButton>(dialog, "btnFileType").Enabled;
+				Ui.Click(dialog, "btnFileType");
 				refusals[0] = Ok(dialog);
 				Combo(dialog, "lstExportFolder").Text = "/tmp/export";
 				TextEdit name = Ui.Find<TextEdit>(dialog, "txtDocumentName");
@@ -257,12 +257,13 @@ namespace CB_Database.Tests
 				Select(dialog, "lstFileType", "TIFF");
 				tiffSetup = Ui.Find<SimpleButton>(dialog, "btnFileType").Enabled;
 			});
+			Assert.Equal("Batch001_12345.PDF", opened);
+			Assert.Equal("Make the PDF searchable?", Ui.Messages[0]);
 			Assert.Equal("Batch001_@Customer.PDF", sample);
 			Assert.Equal("Batch001_@Customer.pdf", lower);
 			Assert.Equal(String.Empty, invalidSample);
 			Assert.Equal(Color.Red, invalidColor);
 			Assert.Equal(new[] { "Invalid export folder.", "Invalid Document name." }, refusals);
-			Assert.True(pdfSetup);
 			Assert.False(tiffSetup);
 		}
 
