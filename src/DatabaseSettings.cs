@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Security.Cryptography;
+using System.Text;
 using CB_Database.Db;
 using GALRANIA.Common;
 
@@ -45,14 +47,16 @@ namespace CB_Database_3._3
 
 		internal DatabaseSettings(Deserializer reader)
 		{
-			if (reader.ReadInt32() != 0) throw new Exception("Deserialization: Unexpected version.");
+			// Version 0 kept the password and the connect string as they were typed
+			int version = reader.ReadInt32();
+			if (version != 0 && version != 1) throw new Exception("Deserialization: Unexpected version.");
 			DbType = reader.ReadInt32();
 			Dsn = reader.ReadString();
 			DsnByField = reader.ReadString();
 			Connected = reader.ReadBoolean();
 			UserName = reader.ReadString();
-			Password = reader.ReadString();
-			SqlConnectString = reader.ReadString();
+			Password = (0 == version) ? reader.ReadString() : Unprotect(reader.ReadArrayByte());
+			SqlConnectString = (0 == version) ? reader.ReadString() : Unprotect(reader.ReadArrayByte());
 			Timeout = reader.ReadInt32();
 			Log = reader.ReadBoolean();
 			Table = new TableName(reader.ReadString());
@@ -80,14 +84,14 @@ namespace CB_Database_3._3
 
 		internal void Serialize(Serializer writer)
 		{
-			writer.Write(0);
+			writer.Write(1);
 			writer.Write(DbType);
 			writer.Write(Dsn);
 			writer.Write(DsnByField);
 			writer.Write(Connected);
 			writer.Write(UserName);
-			writer.Write(Password);
-			writer.Write(SqlConnectString);
+			writer.Write(Protect(Password));
+			writer.Write(Protect(SqlConnectString));
 			writer.Write(Timeout);
 			writer.Write(Log);
 			// The table is null when none is chosen
@@ -112,6 +116,25 @@ namespace CB_Database_3._3
 			writer.Write(BackupFolder);
 			writer.Write(IndexFieldMapping);
 			writer.Write(DateFormat);
+		}
+
+		// The secrets are encrypted for the current user
+		private static byte[] Protect(string value)
+		{
+			return ProtectedData.Protect(Encoding.UTF8.GetBytes(value), null, DataProtectionScope.CurrentUser);
+		}
+
+		// Settings that another user saved give an empty secret, to be typed again
+		private static string Unprotect(byte[] value)
+		{
+			try
+			{
+				return Encoding.UTF8.GetString(ProtectedData.Unprotect(value, null, DataProtectionScope.CurrentUser));
+			}
+			catch (CryptographicException)
+			{
+				return String.Empty;
+			}
 		}
 	}
 }

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using CB_Database_3._3;
 using DevExpress.XtraBars;
@@ -335,11 +336,16 @@ namespace CB_Database.Tests
 				Select(dialog, "lstRecordName", "id");
 				Select(dialog, "lstRecordValue", "Invoice Number");
 				Ui.Find<TextEdit>(dialog, "txtDateFormat").Text = "DD?MM?YYYY";
+				Ui.Find<TextEdit>(dialog, "txtSQLConnectString").Text = SqlConnectString;
 				Assert.Null(Ok(dialog));
 			}));
 			MemoryStream stream = new MemoryStream();
 			exporter.SerializeSettings(stream);
 			byte[] saved = stream.ToArray();
+			// Neither the password (after the user name) nor the connect string is kept as typed
+			string stored = Encoding.UTF8.GetString(saved);
+			Assert.DoesNotContain("scan\u0004scan", stored);
+			Assert.DoesNotContain(SqlConnectString, stored);
 
 			pdf.Searchable = false;
 			DatabaseExporter reloaded = new DatabaseExporter();
@@ -349,14 +355,12 @@ namespace CB_Database.Tests
 			{
 				shown = new[] { Combo(dialog, "lstDsn").Text, Combo(dialog, "lstTable").Text, Combo(dialog, "lstRecordName").Text,
 					Combo(dialog, "lstRecordValue").Text, Combo(dialog, "lstFileType").Text, Ui.Find<TextEdit>(dialog, "txtDateFormat").Text,
-					Combo(dialog, "lstTable").Enabled.ToString() };
+					Combo(dialog, "lstTable").Enabled.ToString(), Ui.Find<TextEdit>(dialog, "txtSQLConnectString").Text };
 				Ui.Find<TextEdit>(dialog, "txtDateFormat").Text = "MM?DD?YYYY";
 			}));
-			Assert.Equal(new[] { "ScanDb", "documents", "id", "Invoice Number", "PDF", "DD?MM?YYYY", "True" }, shown);
+			Assert.Equal(new[] { "ScanDb", "documents", "id", "Invoice Number", "PDF", "DD?MM?YYYY", "True", SqlConnectString }, shown);
 			Assert.True(pdf.Searchable);
-			stream = new MemoryStream();
-			reloaded.SerializeSettings(stream);
-			Assert.Equal(saved, stream.ToArray());
+			Assert.Equal("DD?MM?YYYY", reloaded.Settings.BaseSettings.DateFormat);
 		}
 
 		[Fact]
@@ -364,6 +368,7 @@ namespace CB_Database.Tests
 		{
 			bool pasteBefore = true;
 			string[] pasted = null;
+			string fileType = null;
 			Ui.Setup(new DatabaseExporter(), dialog =>
 			{
 				Clipboard.SetText("other");
@@ -380,9 +385,26 @@ namespace CB_Database.Tests
 				while (Ui.Get<Timer>(dialog, "timerLoadConnect").Enabled) Application.DoEvents();
 				pasted = new[] { Ui.Find<TextEdit>(dialog, "txtDocumentName").Text, Ui.Find<TextEdit>(dialog, "txtUserName").Text,
 					Combo(dialog, "lstTable").Text, Combo(dialog, "lstRecordName").Text, Combo(dialog, "lstTable").Enabled.ToString() };
+
+				// Settings of a file type that isn't installed: pasted with none, Copy refused, the Access link still set up
+				DbSettings other = (DbSettings)GALRANIA.Common.Utilities.FromClipboard(new DbSettings());
+				other.BaseSettings.FileType = Guid.NewGuid();
+				GALRANIA.Common.Utilities.ToClipboard(other);
+				ClickMenu(dialog, "btnSettings", "popupMenuSettings", "Paste");
+				while (Ui.Get<Timer>(dialog, "timerLoadConnect").Enabled) Application.DoEvents();
+				fileType = Combo(dialog, "lstFileType").Text;
+				ClickMenu(dialog, "btnSettings", "popupMenuSettings", "Copy");
+				Ui.Find<CheckEdit>(dialog, "chkImageFile").Checked = true;
+				Ui.Find<DevExpress.XtraTab.XtraTabControl>(dialog, "tabControl").SelectedIndex = 1;
+				Ui.Find<CheckEdit>(dialog, "chkAccessLink").Checked = true;
+				Ui.Nested = dlg => Ui.Click(dlg, "btnCancel");
+				Ui.Click(dialog, "btnAccessLink");
 			});
 			Assert.False(pasteBefore);
 			Assert.Equal(new[] { "{Batch name}_{@Customer}", "scan", "documents", "id", "True" }, pasted);
+			Assert.Equal(String.Empty, fileType);
+			Assert.Single(Ui.Messages);
+			Assert.Null(Ui.Nested);
 		}
 
 		[Fact]

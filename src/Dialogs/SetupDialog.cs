@@ -792,6 +792,7 @@ namespace CB_Database.Dialogs
 			Point point = btnDocumentName.Location;
 			point.Offset(0, btnDocumentName.Height);
 			point.Offset(grpImageFile.Location);
+			point.Offset(panelImageFile.Location);
 			point.Offset(grpDocumentName.Location);
 			popupMenuDocumentName.ShowPopup(PointToScreen(point));
 		}
@@ -810,6 +811,7 @@ namespace CB_Database.Dialogs
 					ActivationDialog dlg = new ActivationDialog(m_LicenseData);
 					dlg.ActivationCode = ExportConnectorSettings.Instance.ActivationCode;
 					dlg.ShowDialog();
+					dlg.Dispose();
 				}
 			}
 		}
@@ -1037,9 +1039,9 @@ namespace CB_Database.Dialogs
 		{
 			foreach (TreeListNode node in lstMapping.Nodes)
 			{
-				if (String.Compare(((Field)node.GetValue(colDB)).Name, RecordValue) == 0)
+				if (String.Compare(((Field)node.GetValue(colDB)).Name, RecordName) == 0)
 				{
-					node.SetValue(colExpress, RecordName);
+					node.SetValue(colExpress, RecordValue);
 				}
 			}
 		}
@@ -1156,7 +1158,7 @@ namespace CB_Database.Dialogs
 
 		private void btnAccessLink_Click(object sender, EventArgs e)
 		{
-			AccessLinkSetupDialog dlg = new AccessLinkSetupDialog(m_IndexFieldNames, m_SetupStart, ExportFolder, Path.Combine(ExportFolder, txtSampleDocumentName.Text), "." + (chkLower.Checked ? ((GALRANIA.Common.FileType)lstFileType.SelectedItem).DefaultExtension.ToLower() : ((GALRANIA.Common.FileType)lstFileType.SelectedItem).DefaultExtension));
+			AccessLinkSetupDialog dlg = new AccessLinkSetupDialog(m_IndexFieldNames, m_SetupStart, ExportFolder, Path.Combine(ExportFolder, txtSampleDocumentName.Text), (null == lstFileType.SelectedItem) ? String.Empty : "." + (chkLower.Checked ? ((GALRANIA.Common.FileType)lstFileType.SelectedItem).DefaultExtension.ToLower() : ((GALRANIA.Common.FileType)lstFileType.SelectedItem).DefaultExtension));
             dlg.AccessName = AccessName;
             dlg.AccessCustomName = AccessCustomName;
 			if (DialogResult.OK == dlg.ShowDialog())
@@ -1164,6 +1166,7 @@ namespace CB_Database.Dialogs
                 AccessName = dlg.AccessName;
                 AccessCustomName = dlg.AccessCustomName;
 			}
+			dlg.Dispose();
 		}
 
 		private void chkAccessLink_CheckedChanged(object sender, EventArgs e)
@@ -1234,14 +1237,21 @@ namespace CB_Database.Dialogs
 
 		private void mnuCopy_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			DbSettings settings = new DbSettings();
-			Save(settings.BaseSettings);
-			using (MemoryStream memoryStream = new MemoryStream())
+			try
 			{
-				((GALRANIA.Common.FileType)lstFileType.SelectedItem).SerializeSettings(memoryStream);
-				settings.ImageConverterSettings = memoryStream.ToArray();
+				DbSettings settings = new DbSettings();
+				Save(settings.BaseSettings);
+				using (MemoryStream memoryStream = new MemoryStream())
+				{
+					((GALRANIA.Common.FileType)lstFileType.SelectedItem).SerializeSettings(memoryStream);
+					settings.ImageConverterSettings = memoryStream.ToArray();
+				}
+				Utilities.ToClipboard(settings);
 			}
-			Utilities.ToClipboard(settings);
+			catch (Exception exception)
+			{
+				XtraMessageBox.Show(exception.Message, Text);
+			}
 		}
 
 		private void mnuPaste_ItemClick(object sender, ItemClickEventArgs e)
@@ -1253,9 +1263,12 @@ namespace CB_Database.Dialogs
 				Disconnect();
 				m_Db = null;
 				Display(settings.BaseSettings);
-				using (MemoryStream memoryStream = new MemoryStream(settings.ImageConverterSettings))
+				if (null != lstFileType.SelectedItem)
 				{
-					((GALRANIA.Common.FileType)lstFileType.SelectedItem).DeserializeSettings(memoryStream);
+					using (MemoryStream memoryStream = new MemoryStream(settings.ImageConverterSettings))
+					{
+						((GALRANIA.Common.FileType)lstFileType.SelectedItem).DeserializeSettings(memoryStream);
+					}
 				}
 				timerLoadConnect.Start();
 			}

@@ -27,7 +27,7 @@ namespace CB_Database.Db.Odbc
 		private static extern short SQLFreeHandle(short handleType, IntPtr handle);
 
 		public OdbcConnector(string logDirectory, string dsn, string userName, string password, int timeout)
-			: base(logDirectory, new OdbcConnection(String.Format("DSN={0};UID={1};PWD={2}", dsn, userName, password)) { ConnectionTimeout = timeout }, String.Format("DSN={0};UID={1}", dsn, userName), timeout)
+			: base(logDirectory, new OdbcConnection(new OdbcConnectionStringBuilder { Dsn = dsn, ["UID"] = userName, ["PWD"] = password }.ConnectionString) { ConnectionTimeout = timeout }, String.Format("DSN={0};UID={1}", dsn, userName), timeout)
 		{
 		}
 
