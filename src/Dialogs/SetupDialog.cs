@@ -43,7 +43,7 @@ namespace CB_Database.Dialogs
 		private string m_Connected_UserName;
 		private string m_Connected_Password;
 		private readonly DateTime m_SetupStart;
-		private readonly System.Collections.Generic.List<GALRANIA.Common.FileType> m_FileType;
+		private readonly List<GALRANIA.Common.FileType> m_FileType;
 		private int m_AccessName;
 		private string m_AccessCustomName;
 
@@ -545,7 +545,7 @@ namespace CB_Database.Dialogs
 			}
 		}
 
-		private void lstDSN_SelectedIndexChanged(object sender, EventArgs e)
+		private void lstDsn_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			btnConnect.Enabled = (0 < Dsn.Length);
 			Disconnect();
@@ -596,7 +596,7 @@ namespace CB_Database.Dialogs
 					// Set up for the database type
 					m_Db = (0 != DbType) ?
 						(IDbConnector)new SqlConnector(logDirectory, SqlConnectString, Timeout) :
-						(IDbConnector)new OdbcConnector(logDirectory, Dsn, UserName, Password, Timeout);
+						new OdbcConnector(logDirectory, Dsn, UserName, Password, Timeout);
 				}
 				catch (Exception exception)
 				{
@@ -723,9 +723,9 @@ namespace CB_Database.Dialogs
 				lstRecordName.Properties.Items.Insert(0, StrNoLookup);
 
 			}
-			catch (Exception e2)
+			catch (Exception exception)
 			{
-				XtraMessageBox.Show(e2.Message, Text);
+				XtraMessageBox.Show(exception.Message, Text);
 			}
 
 			try
@@ -1149,10 +1149,9 @@ namespace CB_Database.Dialogs
 		private void chkMultiCreate_CheckedChanged(object sender, EventArgs e)
 		{
 			ComboBoxEdit[] controls = new ComboBoxEdit[] { lstMultiDb, lstMultiField };
-			bool flag;
-			lblLineNumber.Enabled = flag = lstLineNumber.Enabled = chkMultiCreate.Checked;
+			lblLineNumber.Enabled = lstLineNumber.Enabled = chkMultiCreate.Checked;
 			foreach (ComboBoxEdit control in controls)
-				control.Enabled = flag;
+				control.Enabled = chkMultiCreate.Checked;
 			UpdateIndexFieldMapping();
 		}
 
@@ -2078,7 +2077,7 @@ namespace CB_Database.Dialogs
 			this.lstDsn.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
 			this.lstDsn.Size = new System.Drawing.Size(451, 20);
 			this.lstDsn.TabIndex = 1;
-			this.lstDsn.SelectedIndexChanged += new System.EventHandler(this.lstDSN_SelectedIndexChanged);
+			this.lstDsn.SelectedIndexChanged += new System.EventHandler(this.lstDsn_SelectedIndexChanged);
 			// 
 			// lblDsn
 			// 
