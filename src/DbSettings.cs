@@ -1,38 +1,42 @@
+using System;
+using CB_Database_3._3;
+using GALRANIA.Common;
+
 namespace CB_Database
 {
 
-	internal class DbSettings : GALRANIA.Common.ISerializable
+	internal class DbSettings : ISerializable
 	{
-		internal CB_Database_3._3.DatabaseSettings BaseSettings = new CB_Database_3._3.DatabaseSettings();
+		internal DatabaseSettings BaseSettings = new DatabaseSettings();
 		internal byte[] ImageConverterSettings = new byte[0];
 
-		public System.Guid TypeId => new System.Guid("{9F841613-34A2-4a58-8234-DD4F0737AA9D}");
+		public Guid TypeId => new Guid("{9F841613-34A2-4a58-8234-DD4F0737AA9D}");
 
 		public string Label => "Db";
 
-		public GALRANIA.Common.ISerializable Deserialize(GALRANIA.Common.Deserializer reader)
+		public ISerializable Deserialize(Deserializer reader)
 		{
 			try
 			{
 				if (reader.ReadInt32() == 0)
 				{
-					this.BaseSettings = new CB_Database_3._3.DatabaseSettings(reader);
+					this.BaseSettings = new DatabaseSettings(reader);
 					this.ImageConverterSettings = reader.ReadArrayByte();
 				}
 				else
 				{
-					throw new System.Exception("Deserialization: Unexpected version.");
+					throw new Exception("Deserialization: Unexpected version.");
 				}
 			}
-			catch (System.Exception)
+			catch (Exception)
 			{
-				this.BaseSettings = new CB_Database_3._3.DatabaseSettings();
+				this.BaseSettings = new DatabaseSettings();
 				this.ImageConverterSettings = new byte[0];
 			}
 			return this;
 		}
 
-		public void Serialize(GALRANIA.Common.Serializer writer)
+		public void Serialize(Serializer writer)
 		{
 			writer.Write(0);
 			this.BaseSettings.Serialize(writer);
